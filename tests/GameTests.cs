@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Linq;
+using Otter;
+using SpaceMonsterRepresent;
+using SpaceMonsterRepresent.Entities.humans;
+using SpaceMonsterRepresent.Scenes;
+using SpaceMonsterRepresent.UI;
+using SpaceMonsterRepresent.Util;
+using Xunit;
+
+// The game keeps its state in statics, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SpaceMonsterRepresent.Tests
+{
+    public class GameTests
+    {
+        /// <summary>
+        /// Starts the game as a user does, with frame(n) giving the keys held in frame n (null ends the input),
+        /// and returns what it printed.
+        /// </summary>
+        static string Play(Func<int, string> frame)
+        {
+            var output = new StringWriter();
+            Console.SetOut(output);
+            Console.SetIn(new Frames { frame = frame });
+            Program.Main(new string[0]);
+            return output.ToString();
+        }
+
+        class Frames : TextReader
+        {
+            public Func<int, string> frame;
+            int count;
+
+            public override string ReadLine() => frame(count++);
+        }
+
+        /// <summary>
+        /// Plays Return, then Right until the Forest runs; there the soldiers are moved to (soldierX, soldierY)
+        /// once, and keys(scene) gives the keys of every later frame.
+        /// </summary>
+        static string PlayFromForest(float soldierX, float soldierY, Func<Scene, string> keys)
+        {
+            bool inForest = false;
+            return Play(n =>
+            {
+                var scene = Global.GAME.Scene;
+                if (!inForest && scene is Forest)
+                {
+                    inForest = true;
+                    foreach (var soldier in scene.Entities.OfType<Soldier>())
+                    {
+                        soldier.X = soldierX;
+                        soldier.Y = soldierY;
+                    }
+                }
+                return inForest ? keys(scene) : n == 0 ? "Return" : "Right";
+            });
+        }
+
+        /// <summary>The digits a HUD counter shows, from the animation each digit sprite plays.</summary>
+        static string Digits(params Numbers[] places) => string.Concat(places.Select(place => place.Graphic.ToString().Last()));
+
+        [Fact]
+        public void StartShowsTheTitleScreen()
+        {
+            var output = Play(n => n == 0 ? "" : null);
+
+            Assert.StartsWith("TitleScreen\nTitleScreen camera 0,0\n", output);
+            Assert.Contains("Image assets/gfx/titleImage.png", output);
+            Assert.Contains("Text \"Press Enter to Play!\"", output);
+        }
+
+        [Fact]
+        public void ReturnOpensTheCaveWithItsMapPlayerAndHud()
+        {
+            var output = Play(n => n == 0 ? "" : n == 1 ? "Return" : n == 2 ? "" : null);
+
+            Assert.StartsWith("TitleScreen\nCave\n", output);
+            var cave = Assert.IsType<Cave>(Global.GAME.Scene);
+            Assert.Equal("Tilemap assets/gfx/map/cave.png with 8100 tiles", cave.tilemap.ToString());
+            Assert.Equal((670f, 200f), (Global.player.X, Global.player.Y));
+            Assert.Same(cave, Global.player.Scene);
+            var health = cave.Entities.OfType<HealthNumber>().Single();
+            Assert.Equal("100", Digits(health.place_hundreds, health.place_tens, health.place_units));
+        }
+
+        [Fact]
+        public void HoldingRightLeavesTheCaveForTheForest()
+        {
+            var output = Play(n => n == 0 ? "Return" : n <= 40 ? "Right" : null);
+
+            Assert.StartsWith("TitleScreen\nCave\nForest\n", output);
+            var forest = Assert.IsType<Forest>(Global.GAME.Scene);
+            Assert.Equal("Tilemap assets/gfx/map/grass.png with 60000 tiles", forest.tilemap.ToString());
+            Assert.Same(forest, Global.player.Scene);
+            Assert.True(Global.PlayerX > 100);
+            Assert.Equal(100, Global.PlayerY);
+        }
+
+        [Fact]
+        public void CameraFollowsThePlayerUpToTheForestBound()
+        {
+            PlayFromForest(100000, 100000, scene => Global.PlayerX < 2500 ? "Right Down" : null);
+
+            var forest = Assert.IsType<Forest>(Global.GAME.Scene);
+            Assert.Equal((800f, 1000f), (forest.CameraX, forest.CameraY));
+        }
+    }
+}
