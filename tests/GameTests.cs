@@ -17,8 +17,8 @@ namespace SpaceMonsterRepresent.Tests
     public class GameTests
     {
         /// <summary>
-        /// Starts the game as a user does, with frame(n) giving the keys held in frame n (null ends the input),
-        /// and returns what it printed.
+        /// Starts the game as a user does, with frame(n) giving the keys held in frame n (null ends the input, as
+        /// does frame 5000), and returns what it printed.
         /// </summary>
         static string Play(Func<int, string> frame)
         {
@@ -34,7 +34,7 @@ namespace SpaceMonsterRepresent.Tests
             public Func<int, string> frame;
             int count;
 
-            public override string ReadLine() => frame(count++);
+            public override string ReadLine() => count < 5000 ? frame(count++) : null;
         }
 
         /// <summary>
@@ -59,6 +59,9 @@ namespace SpaceMonsterRepresent.Tests
                 return inForest ? keys(scene) : n == 0 ? "Return" : "Right";
             });
         }
+
+        /// <summary>Keys that walk the player from the Forest start onto the RedShirt at (540, 340), and a little past it.</summary>
+        static string TowardTheRedShirt() => Global.PlayerX < 540 ? "Right" : Global.PlayerY < 400 ? "Down" : null;
 
         /// <summary>The digits a HUD counter shows, from the animation each digit sprite plays.</summary>
         static string Digits(params Numbers[] places) => string.Concat(places.Select(place => place.Graphic.ToString().Last()));
@@ -107,6 +110,82 @@ namespace SpaceMonsterRepresent.Tests
 
             var forest = Assert.IsType<Forest>(Global.GAME.Scene);
             Assert.Equal((800f, 1000f), (forest.CameraX, forest.CameraY));
+        }
+
+        [Fact]
+        public void TouchingARedShirtEatsIt()
+        {
+            RedShirt target = null;
+            int eaten = 0, score = 0;
+            PlayFromForest(100000, 100000, scene =>
+            {
+                if (target == null)
+                {
+                    target = scene.Entities.OfType<RedShirt>().First(human => (human.X, human.Y) == (540, 340));
+                    (eaten, score) = (Global.humansEaten, Global.Score);
+                }
+                return scene.Entities.Contains(target) ? TowardTheRedShirt() : null;
+            });
+
+            var forest = Assert.IsType<Forest>(Global.GAME.Scene);
+            Assert.DoesNotContain(target, forest.Entities);
+            Assert.True(Global.humansEaten > eaten);
+            Assert.Equal(Global.humansEaten - eaten, Global.Score - score);
+            var humans = forest.Entities.OfType<RedShirtNumber>().Single();
+            Assert.Equal(Global.humansEaten.ToString("0000"),
+                Digits(humans.place_thousands, humans.place_hundreds, humans.place_tens, humans.place_units));
+        }
+
+        [Fact]
+        public void SoldiersWearTheHealthDownToTheLoseScreen()
+        {
+            int health = 100, eaten = 0;
+            string digits = null, lose = null;
+            var output = PlayFromForest(600, 100, scene =>
+            {
+                if (scene is Forest && health == 100)
+                {
+                    (health, eaten) = (Global.playerHealth, Global.humansEaten);
+                    var number = scene.Entities.OfType<HealthNumber>().Single();
+                    digits = Digits(number.place_hundreds, number.place_tens, number.place_units);
+                }
+                if (scene is LoseScreen loseScreen)
+                {
+                    lose = loseScreen.loseText.ToString();
+                    return "Q";
+                }
+                return scene is TitleScreen ? null : "";
+            });
+
+            Assert.InRange(health, 1, 99);
+            Assert.Equal(health.ToString("000"), digits);
+            Assert.StartsWith("TitleScreen\nCave\nForest\nLoseScreen\nTitleScreen\n", output);
+            Assert.Equal("Text \"Nice try, you managed to get: " + eaten + ",\n out of: 50,\n better luck next time!\"", lose);
+            Assert.Equal(100, Global.playerHealth);
+        }
+
+        [Fact]
+        public void EatingTheGoalEndsOnTheWinScreen()
+        {
+            bool started = false;
+            string win = null;
+            var output = PlayFromForest(100000, 100000, scene =>
+            {
+                if (!started)
+                {
+                    started = true;
+                    Global.humansEaten = Global.Goal - 1;
+                }
+                if (scene is WinScreen winScreen)
+                {
+                    win = winScreen.winText.ToString();
+                    return "Q";
+                }
+                return scene is TitleScreen ? null : TowardTheRedShirt();
+            });
+
+            Assert.StartsWith("TitleScreen\nCave\nForest\nWinScreen\nTitleScreen\n", output);
+            Assert.Equal("Text \"You Win! You managed to ship out " + Global.Score + ",\n to your home planet!\"", win);
         }
     }
 }

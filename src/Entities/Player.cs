@@ -1,10 +1,13 @@
 using Otter;
+using SpaceMonsterRepresent.Entities.humans;
+using SpaceMonsterRepresent.Scenes;
 using SpaceMonsterRepresent.Util;
 
 namespace SpaceMonsterRepresent.Entities
 {
     /// <summary>
-    /// The monster the user steers with the arrow buttons.
+    /// The monster the user steers with the arrow buttons: it eats the red shirts it touches, loses health to the
+    /// soldiers touching it, and ends the run on reaching the goal or running out of health.
     /// </summary>
     class Player : SpriteEntity
     {
@@ -39,6 +42,42 @@ namespace SpaceMonsterRepresent.Entities
 
             Global.PlayerX = X;
             Global.PlayerY = Y;
+
+            foreach(Entity human in Scene.Entities)
+            {
+                if(human is RedShirt && Touches(human))
+                {
+                    Scene.Remove(human);
+                    Global.humansEaten++;
+                    Global.Score++;
+                }
+                // Each soldier takes one health for every frame it touches the player.
+                if(human is Soldier && Touches(human))
+                { Global.playerHealth--; }
+            }
+            if(Global.humansEaten >= Global.Goal)
+            { Global.isGoal = true; }
+
+            // The run ends the way TitleScreen switches scenes.
+            if(Global.isGoal)
+            {
+                Global.GAME.RemoveScene();
+                Global.GAME.AddScene(new WinScreen());
+            }
+            else if(Global.playerHealth <= 0)
+            {
+                Global.GAME.RemoveScene();
+                Global.GAME.AddScene(new LoseScreen());
+            }
+        }
+
+        /// <summary>
+        /// Whether the two sprites' boxes overlap.
+        /// </summary>
+        private bool Touches(Entity other)
+        {
+            return other.X < X + Graphic.Width && X < other.X + other.Graphic.Width
+                && other.Y < Y + Graphic.Height && Y < other.Y + other.Graphic.Height;
         }
     }
 }
