@@ -7,14 +7,12 @@ namespace SpaceMonsterRepresent.Entities
     /// </summary>
     class SpriteEntity : Entity
     {
-        protected Spritemap<string> sprite;
-
         public SpriteEntity(float x, float y, string sheet, int width, int height) : base()
         {
             X = x;
             Y = y;
 
-            sprite = new Spritemap<string>(sheet, width, height);
+            var sprite = new Spritemap<string>(sheet, width, height);
             sprite.Add("idle", new[] {0});
             sprite.Play("idle");
             Graphic = sprite;

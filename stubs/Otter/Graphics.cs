@@ -47,7 +47,6 @@ namespace Otter
     public class Spritemap<T> : Graphic
     {
         private readonly string file;
-        private readonly Dictionary<T, int[]> animations = new Dictionary<T, int[]>();
         private T playing;
 
         public Spritemap(string file, int width, int height)
@@ -57,7 +56,8 @@ namespace Otter
             Height = height;
         }
 
-        public void Add(T name, int[] frames, params float[] frameDelays) => animations[name] = frames;
+        /// <summary>Nothing is drawn, so the frames are not kept.</summary>
+        public void Add(T name, int[] frames, params float[] frameDelays) {}
 
         public void Play(T name) => playing = name;
 
@@ -69,12 +69,7 @@ namespace Otter
         private readonly string file;
         private readonly Dictionary<(int, int), int> tiles = new Dictionary<(int, int), int>();
 
-        public Tilemap(string file, int width, int height, int tileWidth, int tileHeight)
-        {
-            this.file = Load(file);
-            Width = width;
-            Height = height;
-        }
+        public Tilemap(string file, int width, int height, int tileWidth, int tileHeight) => this.file = Load(file);
 
         public void SetTile(int x, int y, int index) => tiles[(x, y)] = index;
 
