@@ -91,7 +91,7 @@ namespace SpaceMonsterRepresent.Tests
         }
 
         [Fact]
-        public void HoldingRightLeavesTheCaveForTheForest()
+        public void HoldingRightOrDownLeavesTheCaveForTheForest()
         {
             var output = Play(n => n == 0 ? "Return" : n <= 40 ? "Right" : null);
 
@@ -101,6 +101,9 @@ namespace SpaceMonsterRepresent.Tests
             Assert.Same(forest, Global.player.Scene);
             Assert.True(Global.PlayerX > 100);
             Assert.Equal(100, Global.PlayerY);
+
+            // The cave is 600 pixels high, so 110 steps of 4 down from y 200 cross its bottom edge.
+            Assert.StartsWith("TitleScreen\nCave\nForest\n", Play(n => n == 0 ? "Return" : n <= 110 ? "Down" : null));
         }
 
         [Fact]

@@ -68,9 +68,8 @@ namespace SpaceMonsterRepresent.Scenes
 
             Global.cam.followPlayer(Global.GAME.Scene.Width, Global.GAME.Scene.Height, Global.PlayerX + 100 , Global.PlayerY + 100);
 
-            // Leaving the right or bottom edge swaps this scene for the Forest; both checks
-            // compare against Width.
-            if(Global.PlayerX >= Global.GAME.Scene.Width || Global.PlayerY >= Global.GAME.Scene.Width)
+            // Leaving the right or bottom edge swaps this scene for the Forest.
+            if(Global.PlayerX >= Global.GAME.Scene.Width || Global.PlayerY >= Global.GAME.Scene.Height)
             {
                 Global.GAME.RemoveScene();
                 Global.GAME.AddScene(new Forest());
