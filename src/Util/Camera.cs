@@ -63,8 +63,8 @@ namespace SpaceMonsterRepresent.Util
             {
                 newCameraY = mapHeight - Global.GAME.Height;
             }
-            Scene.CameraX = Math.Abs(newCameraX);
-            Scene.CameraY = Math.Abs(newCameraY);
+            Scene.CameraX = newCameraX;
+            Scene.CameraY = newCameraY;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace SpaceMonsterRepresent.Util
             {
                 if (Scene.CameraX > 0)
                 {
-                    Scene.CameraX -= cameraSpeed;
+                    Scene.CameraX = Math.Max(0, Scene.CameraX - cameraSpeed);
                     
                 }
             }
@@ -96,7 +96,7 @@ namespace SpaceMonsterRepresent.Util
                 // Stops once the view's right edge reaches the map width.
                 if (Scene.CameraX + Global.GAME.Width < mapWidth)
                 {
-                    Scene.CameraX += cameraSpeed;
+                    Scene.CameraX = Math.Min(mapWidth - Global.GAME.Width, Scene.CameraX + cameraSpeed);
 
                 }
             }
@@ -107,7 +107,7 @@ namespace SpaceMonsterRepresent.Util
             {
                 if (Scene.CameraY > 0)
                 {
-                    Scene.CameraY -= cameraSpeed;
+                    Scene.CameraY = Math.Max(0, Scene.CameraY - cameraSpeed);
                     
                 }
             }
@@ -115,7 +115,7 @@ namespace SpaceMonsterRepresent.Util
             {
                 if (Scene.CameraY + Global.GAME.Height < mapHeight)
                 {
-                    Scene.CameraY += cameraSpeed;
+                    Scene.CameraY = Math.Min(mapHeight - Global.GAME.Height, Scene.CameraY + cameraSpeed);
                 }
             }
 
