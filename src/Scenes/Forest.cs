@@ -87,17 +87,15 @@ namespace SpaceMonsterRepresent.Scenes
         private void LoadWorld(string map)
         {
             var m = new TmxMap(map);
-            for (int row = 0; row < m.Width; ++row)
+            for (int x = 0; x < m.Width; ++x)
             {
-                for (int col = 0; col < m.Height; ++col)
+                for (int y = 0; y < m.Height; ++y)
                 {
                     // Row-major Tiled index: tile (x, y) is at y * Width + x; Gid is one-based,
                     // hence the minus one.
-                    int tile_index = col * m.Width + row;
-                    int x = row; // row
-                    int y = col; // column
+                    int tile_index = y * m.Width + x;
 
-                    tilemap.SetTile(x, y, ((m.Layers[0].Tiles[tile_index]).Gid - 1));
+                    tilemap.SetTile(x, y, m.Layers[0].Tiles[tile_index].Gid - 1);
                 }
             }
         }
